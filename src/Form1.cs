@@ -369,8 +369,8 @@ namespace AutoShutdown
                 // Both strings are zero-padded "HH:mm:ss", so string order matches clock order.
                 if (sTime.CompareTo(sNow) <= 0)
                 {
-                    // Sunday is mapped to 0 so that nWeekDay + i gives the weekday digits that
-                    // follow it, starting at 1 for Monday.
+                    // Sunday is mapped to 0; (nWeekDay + i - 1) % 7 + 1 gives the weekday digit
+                    // i days ahead, wrapping from 7 (Sunday) back to 1 (Monday).
                     if (7 == nWeekDay)
                     {
                         nWeekDay = 0;
@@ -378,11 +378,11 @@ namespace AutoShutdown
                     string sNextDate = string.Empty;
                     int nnnDay = 0;
                     // Today's time has already passed, so today is skipped and the loop starts
-                    // looking from tomorrow.
-                    for (int i = 1; i < 7; i++)
+                    // looking from tomorrow, up to today a week later.
+                    for (int i = 1; i <= 7; i++)
                     {
                         nnnDay++;
-                        sNextDate = (nWeekDay + i).ToString();
+                        sNextDate = ((nWeekDay + i - 1) % 7 + 1).ToString();
                         if (sDate.Contains(sNextDate))
                         {
                             break;
@@ -407,7 +407,7 @@ namespace AutoShutdown
                 for (int i = 1; i < 7; i++)
                 {
                     nnDay++;
-                    sNextDate = (nWeekDay + i).ToString();
+                    sNextDate = ((nWeekDay + i - 1) % 7 + 1).ToString();
                     if (sDate.Contains(sNextDate))
                     {
                         break;
