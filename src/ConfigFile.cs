@@ -9,15 +9,10 @@ namespace AutoShutdown
     /// </summary>
     public class ConfigFile
     {
-        private static readonly ConfigFile instanse = new ConfigFile();
-
         /// <summary>
         /// 共用的唯一实例
         /// </summary>
-        public static ConfigFile Instanse
-        {
-            get { return instanse; }
-        }
+        public static readonly ConfigFile Instanse = new ConfigFile();
 
         /// <summary>
         /// 配置文件的完整路径
