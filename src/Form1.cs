@@ -441,6 +441,7 @@ namespace AutoShutdown
                 Operate(@"shutdown -a");
 
                 bStart = false;
+                btnDingQi.Text = "开始";
                 btnStartZdsj.Text = "开始";
                 btnStartDjs.Text = "开始";
                 lblLastStatus.Text = "您取消了该操作！";
@@ -491,6 +492,7 @@ namespace AutoShutdown
                 Operate(@"shutdown -a");
 
                 bStart = false;
+                btnDingQi.Text = "开始";
                 btnStartDjs.Text = "开始";
                 btnStartZdsj.Text = "开始";
                 lblLastStatus.Text = "您取消了该操作！";
@@ -549,6 +551,7 @@ namespace AutoShutdown
             try
             {
                 proc.StandardInput.WriteLine(sCommand);
+                proc.StandardInput.Close();
             }
             catch (Exception ex)
             {
@@ -697,14 +700,14 @@ namespace AutoShutdown
         /// <param name="sFileName">老文件名（不包括路径）</param>
         protected void RenameNewFile(string sFileName)
         {
-            // Does nothing unless a "<name>.new" file exists. Otherwise the old file, if present,
-            // is deleted and the new one is renamed to take its place.
+            // Does nothing unless a "<name>.new" file exists in the program's folder. Otherwise the
+            // old file, if present, is deleted and the new one is renamed to take its place.
             string sNewFilename = sFileName + ".new";
-            if (!File.Exists(sNewFilename))
+            if (!File.Exists(Application.StartupPath + "\\" + sNewFilename))
             {
                 return;
             }
-            bool bExist = File.Exists(sFileName);
+            bool bExist = File.Exists(Application.StartupPath + "\\" + sFileName);
             string sPath = Application.StartupPath;
             string sFile = sPath + "\\" + sFileName;
             string sNewFile = sPath + "\\" + sNewFilename;

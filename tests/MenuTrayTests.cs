@@ -47,7 +47,6 @@ namespace AutoShutdown.Tests
         {
             string dir = Application.StartupPath;
             string started = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "update-started.txt");
-            string cwd = Environment.CurrentDirectory;
             File.Delete(started);
             File.WriteAllText(Path.Combine(dir, "update.exe.new"), "#!/bin/sh\necho \"$@\" > '" + started + "'\n");
             Process.Start("chmod", "+x " + Path.Combine(dir, "update.exe.new")).WaitForExit();
@@ -63,9 +62,6 @@ namespace AutoShutdown.Tests
                     Ui.Get<ToolStripMenuItem>(form, "显示ToolStripMenuItem").PerformClick();
                     Assert.True(form.Visible);
 
-                    // RenameNewFile looks for update.exe.new in the current directory, as a
-                    // double-click on Windows sets it to the program's folder.
-                    Environment.CurrentDirectory = dir;
                     Ui.Get<ToolStripMenuItem>(form, "退出ToolStripMenuItem").PerformClick();
                     Assert.False(File.Exists(Path.Combine(dir, "update.exe.new")));
                     Assert.True(File.Exists(Path.Combine(dir, "update.exe")));
@@ -78,7 +74,6 @@ namespace AutoShutdown.Tests
             }
             finally
             {
-                Environment.CurrentDirectory = cwd;
                 File.Delete(Path.Combine(dir, "update.exe"));
                 File.Delete(Path.Combine(dir, "update.exe.new"));
             }

@@ -112,7 +112,7 @@ namespace AutoShutdown.Tests
         }
 
         [Theory]
-        [InlineData(3)]
+        [InlineData(5)]
         [InlineData(7)]
         public void WeeklyCountsDownToTheNextCheckedWeekday(int daysAhead)
         {
@@ -120,7 +120,8 @@ namespace AutoShutdown.Tests
             {
                 Form1 form = ui.Start();
                 CheckDay(form, DateTime.Today.AddDays(daysAhead));
-                // Seven days ahead is today, with a time that has always passed.
+                // From Wednesday to Saturday, five days ahead is reached only by wrapping past
+                // Sunday. Seven days ahead is today, with a time that has always passed.
                 DateTime time = daysAhead == 7 ? DateTime.Today : DateTime.Now.AddHours(1);
                 Ui.Get<DateTimePicker>(form, "dtpWhenToPlay").Value = time;
                 Ui.Click(form, "tabPage6", "btnDingQi");
