@@ -703,14 +703,14 @@ namespace AutoShutdown
             // Does nothing unless a "<name>.new" file exists in the program's folder. Otherwise the
             // old file, if present, is deleted and the new one is renamed to take its place.
             string sNewFilename = sFileName + ".new";
-            if (!File.Exists(Application.StartupPath + "\\" + sNewFilename))
-            {
-                return;
-            }
-            bool bExist = File.Exists(Application.StartupPath + "\\" + sFileName);
             string sPath = Application.StartupPath;
             string sFile = sPath + "\\" + sFileName;
             string sNewFile = sPath + "\\" + sNewFilename;
+            if (!File.Exists(sNewFile))
+            {
+                return;
+            }
+            bool bExist = File.Exists(sFile);
             if (!bExist)
             {
                 FileInfo fi = new FileInfo(sNewFile);
