@@ -7,7 +7,7 @@ using Xunit;
 
 namespace AutoShutdown.Tests
 {
-    /// <summary>Jobs 11, 13 and 14: the menu, the About dialog and the tray icon.</summary>
+    /// <summary>The menu, the About dialog and the tray icon.</summary>
     public class MenuTrayTests
     {
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace AutoShutdown.Tests
 {
-    /// <summary>Jobs 2 to 5: the weekly, given-time and countdown schedules, and cancelling.</summary>
+    /// <summary>The weekly, given-time and countdown schedules, and cancelling.</summary>
     public class ScheduleTests
     {
         private static readonly string[] DayBoxes = { "cbSunday", "cbMonday", "cbTuesday", "cbWednesday", "cbThursday", "cbFriday", "cbSaturday" };

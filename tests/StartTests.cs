@@ -6,7 +6,7 @@ using Xunit;
 
 namespace AutoShutdown.Tests
 {
-    /// <summary>Jobs 1, 9, 10 and 12: what a start reads and writes.</summary>
+    /// <summary>What a start reads and writes.</summary>
     public class StartTests
     {
         private static string Stored(string name)

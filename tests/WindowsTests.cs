@@ -5,7 +5,7 @@ using Xunit;
 
 namespace AutoShutdown.Tests
 {
-    /// <summary>Jobs 6 to 8: blocking shutdown, hiding the taskbar, the screen saver.</summary>
+    /// <summary>Blocking shutdown, hiding the taskbar, the screen saver.</summary>
     public class WindowsTests
     {
         private static IntPtr QueryEndSession(Form1 form)
