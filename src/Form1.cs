@@ -747,8 +747,7 @@ namespace AutoShutdown
 
         protected override void WndProc(ref Message m)
         {
-            int num = m.Msg;
-            switch (num)
+            switch (m.Msg)
             {
                 case WM_QUERYENDSESSION:
                     // A zero result to WM_QUERYENDSESSION refuses the session end; 1 allows it.
