@@ -857,9 +857,9 @@ namespace AutoShutdown
 
         private void 注册RToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Register aboutDialog = new Register();
-            aboutDialog.Owner = this;
-            aboutDialog.Show();
+            Register registerDialog = new Register();
+            registerDialog.Owner = this;
+            registerDialog.Show();
         }
     }
 }
