@@ -570,11 +570,11 @@ namespace AutoShutdown
         {
             // TickCount is in milliseconds, so this is whole seconds since boot. For example,
             // 90061 s gives 1天1小时1分钟1秒.
-            int ms = System.Environment.TickCount / 1000;
-            int s = ms % 60;
-            int m = (ms / 60) % 60;
-            int h = (ms / 60 / 60) % 24;
-            int d = (ms / 60 / 60 / 24);
+            int nSeconds = System.Environment.TickCount / 1000;
+            int s = nSeconds % 60;
+            int m = (nSeconds / 60) % 60;
+            int h = (nSeconds / 60 / 60) % 24;
+            int d = (nSeconds / 60 / 60 / 24);
             return string.Format("{0}天{1}小时{2}分钟{3}秒", d, h, m, s);
         }
 
@@ -582,11 +582,11 @@ namespace AutoShutdown
         {
             // Convert.ToInt32 rounds the double to the nearest whole second before it is split
             // into days, hours, minutes and seconds.
-            int ms = Convert.ToInt32(gnTotalSeconds);
-            int s = ms % 60;
-            int m = (ms / 60) % 60;
-            int h = (ms / 60 / 60) % 24;
-            int d = (ms / 60 / 60 / 24);
+            int nSeconds = Convert.ToInt32(gnTotalSeconds);
+            int s = nSeconds % 60;
+            int m = (nSeconds / 60) % 60;
+            int h = (nSeconds / 60 / 60) % 24;
+            int d = (nSeconds / 60 / 60 / 24);
             return string.Format("{0}天{1}小时{2}分钟{3}秒", d, h, m, s);
         }
 
