@@ -376,12 +376,12 @@ namespace AutoShutdown
                         nWeekDay = 0;
                     }
                     string sNextDate = string.Empty;
-                    int nnnDay = 0;
+                    int nDaysAhead = 0;
                     // Today's time has already passed, so today is skipped and the loop starts
                     // looking from tomorrow, up to today a week later.
                     for (int i = 1; i <= 7; i++)
                     {
-                        nnnDay++;
+                        nDaysAhead++;
                         sNextDate = ((nWeekDay + i - 1) % 7 + 1).ToString();
                         if (sDate.Contains(sNextDate))
                         {
@@ -391,7 +391,7 @@ namespace AutoShutdown
                     // Adds one day of seconds (86400) for each step to the next selected weekday.
                     // On Wednesday, with Friday selected and the time still ahead, i = 2 matches
                     // "5", and 172800 s are added to today's difference.
-                    gnTotalSeconds = gnTotalSeconds + (3600 * 24 * nnnDay);
+                    gnTotalSeconds = gnTotalSeconds + (3600 * 24 * nDaysAhead);
                 }
             }
             else
@@ -401,19 +401,19 @@ namespace AutoShutdown
                     nWeekDay = 0;
                 }
                 string sNextDate = string.Empty;
-                int nnDay = 0;
+                int nDaysAhead = 0;
                 // Today is not a selected weekday, so the loop steps forward day by day until it
                 // finds a selected digit in sDate.
                 for (int i = 1; i < 7; i++)
                 {
-                    nnDay++;
+                    nDaysAhead++;
                     sNextDate = ((nWeekDay + i - 1) % 7 + 1).ToString();
                     if (sDate.Contains(sNextDate))
                     {
                         break;
                     }
                 }
-                gnTotalSeconds = gnTotalSeconds + (3600 * 24 * nnDay);
+                gnTotalSeconds = gnTotalSeconds + (3600 * 24 * nDaysAhead);
             }
             #endregion
 
