@@ -43,7 +43,7 @@ namespace AutoShutdown
         /// <summary>
         /// Returned as the WM_QUERYENDSESSION result: 1 lets Windows end the session, 0 blocks it.
         /// </summary>
-        private int isForbidden = 1;
+        private int nEndSessionResult = 1;
 
         public Form1()
         {
@@ -751,8 +751,8 @@ namespace AutoShutdown
             {
                 case WM_QUERYENDSESSION:
                     // A zero result to WM_QUERYENDSESSION refuses the session end; 1 allows it.
-                    // This is why isForbidden is 0 when the block is on.
-                    m.Result = (IntPtr)isForbidden;
+                    // This is why nEndSessionResult is 0 when the block is on.
+                    m.Result = (IntPtr)nEndSessionResult;
                     break;
                 default:
                     base.WndProc(ref m);
@@ -765,12 +765,12 @@ namespace AutoShutdown
             if (checkBoxForbiddenShutdown.Checked)
             {
                 // 0 is the refusal value returned from WndProc while this box is checked.
-                isForbidden = 0;
+                nEndSessionResult = 0;
                 MessageBox.Show("您开启了禁止关闭计算机功能，在本软件运行期间，计算机将无法关闭！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
-                isForbidden = 1;
+                nEndSessionResult = 1;
                 MessageBox.Show("您恢复了关闭计算机功能！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
