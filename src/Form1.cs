@@ -710,8 +710,7 @@ namespace AutoShutdown
             {
                 return;
             }
-            bool bExist = File.Exists(sFile);
-            if (!bExist)
+            if (!File.Exists(sFile))
             {
                 FileInfo fi = new FileInfo(sNewFile);
                 fi.MoveTo(sFile);
