@@ -799,20 +799,11 @@ namespace AutoShutdown
 
         private void checkBoxAutoRun_CheckedChanged(object sender, EventArgs e)
         {
-            bool started = true;
-            if (checkBoxAutoRun.Checked)
-            {
-                started = true;
-            }
-            else
-            {
-                started = false;
-            }
             try
             {
                 // Failures are swallowed, so the checkbox can show a state the Run key does not
                 // have.
-                Form1.runWhenStart(started, Application.ProductName, Application.ExecutablePath);
+                Form1.runWhenStart(checkBoxAutoRun.Checked, Application.ProductName, Application.ExecutablePath);
             }
             catch
             { }
